@@ -3,7 +3,6 @@
 using System;
 using Start;
 using UnityEngine;
-using UnityEngine.UI;
 
 Data data = new()
 {
